@@ -331,6 +331,26 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
     }
 
     /// <summary>
+    /// "new DSMeasurementBookmarkEvents()" creates DSMeasurementBookmarkEventsClass through COM
+    /// activation.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("85945ABC-D953-4E41-A1D5-F270CB655A49")]
+    [System.Runtime.InteropServices.CoClass(typeof(DSMeasurementBookmarkEventsClass))]
+    public interface DSMeasurementBookmarkEvents : IMDMeasurementBookmarkEvents {
+    }
+
+    /// <summary>
+    /// "new DSMeasurementDataTransmission()" creates DSMeasurementDataTransmissionClass through COM
+    /// activation.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("199B938E-0B7F-4786-A545-2FB559CBCCC1")]
+    [System.Runtime.InteropServices.CoClass(typeof(DSMeasurementDataTransmissionClass))]
+    public interface DSMeasurementDataTransmission : IMDMeasurementDataTransmission {
+    }
+
+    /// <summary>
     /// Creatable server class for data transmission. Prepare and Complete are forwarded to the COM
     /// object.
     /// </summary>
@@ -366,6 +386,19 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void OnCurrentMeasurementBookmarkActivated([System.Runtime.InteropServices.In()] int BookmarkIndex);
+    }
+
+    /// <summary>
+    /// The managed events of the bookmark notices. A cast of the server object to this interface
+    /// makes the runtime create the event provider named here, with that object as its argument.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(IMDMeasurementBookmarkEvents), typeof(IMDMeasurementBookmarkEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface IMDMeasurementBookmarkEvents_Event {
+        event IMDMeasurementBookmarkEvents_OnRecordedBookmarkChangedEventHandler OnRecordedBookmarkChanged;
+        event IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkChangedEventHandler OnCurrentMeasurementBookmarkChanged;
+        event IMDMeasurementBookmarkEvents_OnRecordedBookmarkActivatedEventHandler OnRecordedBookmarkActivated;
+        event IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkActivatedEventHandler OnCurrentMeasurementBookmarkActivated;
     }
 
     /// <summary>

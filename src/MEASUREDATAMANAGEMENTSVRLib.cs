@@ -373,6 +373,16 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
         public virtual extern void KeepSignals([In] [MarshalAs(UnmanagedType.Interface)] torneTec.Common.DataTypes.ILongs Signals);
     }
     
+    [ComImportAttribute()]
+    [GuidAttribute("17B9CC05-A4D3-435B-A84C-088FABC71097")]
+    public interface IMDMeasurementForCVCreator {
+        
+        [DispIdAttribute(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        torneTec.DSMDMInterfacesLib.IMDMeasurement CreateMeasurement([In] [MarshalAs(UnmanagedType.BStr)] string Name);
+    }
+    
     /// <summary>
     /// The base interface is named without a namespace, unlike the other wrappers here. It must
     /// resolve through this namespace or a using directive.

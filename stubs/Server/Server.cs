@@ -14,7 +14,6 @@ using torneTec.ValueStoreKernelLib3;
 
 namespace StandInServer {
     public static class Server {
-        internal const int E_INVALIDARG = unchecked((int)0x80070057);
         internal const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
         const int REGDB_E_CLASSNOTREG = unchecked((int)0x80040154);
 
@@ -98,7 +97,7 @@ namespace StandInServer {
         Signal Find(int SignalID) {
             Signal signal;
             if (!signals.TryGetValue(SignalID, out signal)) {
-                throw new COMException("Unknown signal ID " + SignalID, Server.E_INVALIDARG);
+                throw new ArgumentException("Unknown signal ID " + SignalID); // E_INVALIDARG
             }
             return signal;
         }
@@ -256,7 +255,7 @@ namespace StandInServer {
 
         public void GetSignalToLoad(int Position, out int SignalID, out IValueStore SignalValueStore) {
             if (Position < 0 || Position >= signalsToLoad.Count) {
-                throw new COMException("No signal to load at position " + Position, Server.E_INVALIDARG);
+                throw new ArgumentException("No signal to load at position " + Position); // E_INVALIDARG
             }
             SignalID = signalsToLoad[Position].Key;
             SignalValueStore = signalsToLoad[Position].Value;

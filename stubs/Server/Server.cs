@@ -133,6 +133,7 @@ namespace StandInServer {
         }
 
         public void RemoveSignalToBeLoaded(int SignalID) {
+            Find(SignalID);
             signalsToBeLoaded.Remove(SignalID);
         }
 

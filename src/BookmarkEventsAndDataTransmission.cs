@@ -72,10 +72,8 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
         /// m_ConnectionPoint is null.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tempGUID = new System.Guid(new byte[] { 188, 90, 148, 133, 83, 217, 65, 78, 161, 213, 242, 112, 203, 101, 90, 73 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            System.Guid tempGUID = typeof(IMDMeasurementBookmarkEvents).GUID;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tempGUID, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -79,7 +79,6 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
 
         public void add_OnRecordedBookmarkChanged(IMDMeasurementBookmarkEvents_OnRecordedBookmarkChangedEventHandler A_1) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
-            int nCookie;
             // All add and remove calls share one lock on this instance. That keeps the lazy Init,
             // the list and the connection point consistent when handlers change on several
             // threads.
@@ -90,15 +89,13 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                     Init();
                 }
                 tempSinkHelper = new IMDMeasurementBookmarkEvents_SinkHelper();
-                nCookie = 0;
                 // Every handler gets its own sink object and its own Advise call, even when
                 // several handlers are on one event. The server therefore calls each sink
                 // separately for every notice, and each sink passes it on only if it holds a
                 // delegate for that notice.
-                m_ConnectionPoint.Advise(tempSinkHelper, out nCookie);
                 // The cookie returned by Advise is the only key Unadvise accepts. It is kept on
                 // the sink so the remove method can disconnect exactly this registration.
-                tempSinkHelper.m_dwCookie = nCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnRecordedBookmarkChangedDelegate = A_1;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -153,15 +150,12 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
 
         public void add_OnCurrentMeasurementBookmarkChanged(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkChangedEventHandler A_1) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
-            int nCookie;
             lock(this) {
                 if (m_ConnectionPoint == null) {
                     Init();
                 }
                 tempSinkHelper = new IMDMeasurementBookmarkEvents_SinkHelper();
-                nCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out nCookie);
-                tempSinkHelper.m_dwCookie = nCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate = A_1;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -200,15 +194,12 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
 
         public void add_OnRecordedBookmarkActivated(IMDMeasurementBookmarkEvents_OnRecordedBookmarkActivatedEventHandler A_1) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
-            int nCookie;
             lock(this) {
                 if (m_ConnectionPoint == null) {
                     Init();
                 }
                 tempSinkHelper = new IMDMeasurementBookmarkEvents_SinkHelper();
-                nCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out nCookie);
-                tempSinkHelper.m_dwCookie = nCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate = A_1;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
@@ -247,15 +238,12 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
 
         public void add_OnCurrentMeasurementBookmarkActivated(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkActivatedEventHandler A_1) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
-            int nCookie;
             lock(this) {
                 if (m_ConnectionPoint == null) {
                     Init();
                 }
                 tempSinkHelper = new IMDMeasurementBookmarkEvents_SinkHelper();
-                nCookie = 0;
-                m_ConnectionPoint.Advise(tempSinkHelper, out nCookie);
-                tempSinkHelper.m_dwCookie = nCookie;
+                m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
                 tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate = A_1;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }

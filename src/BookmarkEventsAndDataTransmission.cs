@@ -20,27 +20,27 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
         /// <summary>
         /// MeasurementIndex and BookmarkIndex are passed to the handler unchanged.
         /// </summary>
-        public void OnRecordedBookmarkChanged(int A_1, int A_2) {
+        public void OnRecordedBookmarkChanged(int MeasurementIndex, int BookmarkIndex) {
             if (m_OnRecordedBookmarkChangedDelegate != null) {
-                m_OnRecordedBookmarkChangedDelegate.Invoke(A_1, A_2);
+                m_OnRecordedBookmarkChangedDelegate.Invoke(MeasurementIndex, BookmarkIndex);
             }
         }
 
-        public void OnCurrentMeasurementBookmarkChanged(int A_1) {
+        public void OnCurrentMeasurementBookmarkChanged(int BookmarkIndex) {
             if (m_OnCurrentMeasurementBookmarkChangedDelegate != null) {
-                m_OnCurrentMeasurementBookmarkChangedDelegate.Invoke(A_1);
+                m_OnCurrentMeasurementBookmarkChangedDelegate.Invoke(BookmarkIndex);
             }
         }
 
-        public void OnRecordedBookmarkActivated(int A_1, int A_2) {
+        public void OnRecordedBookmarkActivated(int MeasurementIndex, int BookmarkIndex) {
             if (m_OnRecordedBookmarkActivatedDelegate != null) {
-                m_OnRecordedBookmarkActivatedDelegate.Invoke(A_1, A_2);
+                m_OnRecordedBookmarkActivatedDelegate.Invoke(MeasurementIndex, BookmarkIndex);
             }
         }
 
-        public void OnCurrentMeasurementBookmarkActivated(int A_1) {
+        public void OnCurrentMeasurementBookmarkActivated(int BookmarkIndex) {
             if (m_OnCurrentMeasurementBookmarkActivatedDelegate != null) {
-                m_OnCurrentMeasurementBookmarkActivatedDelegate.Invoke(A_1);
+                m_OnCurrentMeasurementBookmarkActivatedDelegate.Invoke(BookmarkIndex);
             }
         }
 
@@ -77,7 +77,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_OnRecordedBookmarkChanged(IMDMeasurementBookmarkEvents_OnRecordedBookmarkChangedEventHandler A_1) {
+        public void add_OnRecordedBookmarkChanged(IMDMeasurementBookmarkEvents_OnRecordedBookmarkChangedEventHandler handler) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
             // All add and remove calls share one lock on this instance. That keeps the lazy Init,
             // the list and the connection point consistent when handlers change on several
@@ -96,12 +96,12 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                 // The cookie returned by Advise is the only key Unadvise accepts. It is kept on
                 // the sink so the remove method can disconnect exactly this registration.
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
-                tempSinkHelper.m_OnRecordedBookmarkChangedDelegate = A_1;
+                tempSinkHelper.m_OnRecordedBookmarkChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
 
-        public void remove_OnRecordedBookmarkChanged(IMDMeasurementBookmarkEvents_OnRecordedBookmarkChangedEventHandler A_1) {
+        public void remove_OnRecordedBookmarkChanged(IMDMeasurementBookmarkEvents_OnRecordedBookmarkChangedEventHandler handler) {
             int nLength;
             int nCntr;
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
@@ -120,7 +120,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                             // matching add method, so the other three fields are null and never
                             // match here.
                             if (((tempSinkHelper.m_OnRecordedBookmarkChangedDelegate != null) 
-                                        && (tempSinkHelper.m_OnRecordedBookmarkChangedDelegate.Equals(A_1) != false))) {
+                                        && (tempSinkHelper.m_OnRecordedBookmarkChangedDelegate.Equals(handler) != false))) {
                                 // The loop breaks right after RemoveAt, so the shifted indices are
                                 // never read. The sink leaves the list before Unadvise, keyed by
                                 // the cookie saved when it was advised.
@@ -148,7 +148,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
             }
         }
 
-        public void add_OnCurrentMeasurementBookmarkChanged(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkChangedEventHandler A_1) {
+        public void add_OnCurrentMeasurementBookmarkChanged(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkChangedEventHandler handler) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
             lock(this) {
                 if (m_ConnectionPoint == null) {
@@ -156,12 +156,12 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                 }
                 tempSinkHelper = new IMDMeasurementBookmarkEvents_SinkHelper();
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
-                tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate = A_1;
+                tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
 
-        public void remove_OnCurrentMeasurementBookmarkChanged(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkChangedEventHandler A_1) {
+        public void remove_OnCurrentMeasurementBookmarkChanged(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkChangedEventHandler handler) {
             int nLength;
             int nCntr;
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
@@ -173,7 +173,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                         do {
                             tempSinkHelper = ((IMDMeasurementBookmarkEvents_SinkHelper)(m_aEventSinkHelpers[nCntr]));
                             if (((tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate != null) 
-                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate.Equals(A_1) != false))) {
+                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate.Equals(handler) != false))) {
                                 m_aEventSinkHelpers.RemoveAt(nCntr);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                                 if ((nLength > 1)) {
@@ -192,7 +192,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
             }
         }
 
-        public void add_OnRecordedBookmarkActivated(IMDMeasurementBookmarkEvents_OnRecordedBookmarkActivatedEventHandler A_1) {
+        public void add_OnRecordedBookmarkActivated(IMDMeasurementBookmarkEvents_OnRecordedBookmarkActivatedEventHandler handler) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
             lock(this) {
                 if (m_ConnectionPoint == null) {
@@ -200,12 +200,12 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                 }
                 tempSinkHelper = new IMDMeasurementBookmarkEvents_SinkHelper();
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
-                tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate = A_1;
+                tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
 
-        public void remove_OnRecordedBookmarkActivated(IMDMeasurementBookmarkEvents_OnRecordedBookmarkActivatedEventHandler A_1) {
+        public void remove_OnRecordedBookmarkActivated(IMDMeasurementBookmarkEvents_OnRecordedBookmarkActivatedEventHandler handler) {
             int nLength;
             int nCntr;
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
@@ -217,7 +217,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                         do {
                             tempSinkHelper = ((IMDMeasurementBookmarkEvents_SinkHelper)(m_aEventSinkHelpers[nCntr]));
                             if (((tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate != null) 
-                                        && (tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate.Equals(A_1) != false))) {
+                                        && (tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate.Equals(handler) != false))) {
                                 m_aEventSinkHelpers.RemoveAt(nCntr);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                                 if ((nLength > 1)) {
@@ -236,7 +236,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
             }
         }
 
-        public void add_OnCurrentMeasurementBookmarkActivated(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkActivatedEventHandler A_1) {
+        public void add_OnCurrentMeasurementBookmarkActivated(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkActivatedEventHandler handler) {
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
             lock(this) {
                 if (m_ConnectionPoint == null) {
@@ -244,12 +244,12 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                 }
                 tempSinkHelper = new IMDMeasurementBookmarkEvents_SinkHelper();
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
-                tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate = A_1;
+                tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
 
-        public void remove_OnCurrentMeasurementBookmarkActivated(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkActivatedEventHandler A_1) {
+        public void remove_OnCurrentMeasurementBookmarkActivated(IMDMeasurementBookmarkEvents_OnCurrentMeasurementBookmarkActivatedEventHandler handler) {
             int nLength;
             int nCntr;
             IMDMeasurementBookmarkEvents_SinkHelper tempSinkHelper;
@@ -261,7 +261,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                         do {
                             tempSinkHelper = ((IMDMeasurementBookmarkEvents_SinkHelper)(m_aEventSinkHelpers[nCntr]));
                             if (((tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate != null) 
-                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate.Equals(A_1) != false))) {
+                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate.Equals(handler) != false))) {
                                 m_aEventSinkHelpers.RemoveAt(nCntr);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                                 if ((nLength > 1)) {
@@ -284,8 +284,8 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
         /// The event source is held only through a weak reference. This provider therefore does not
         /// keep the server object alive on its own.
         /// </summary>
-        public IMDMeasurementBookmarkEvents_EventProvider(object A_1) {
-            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+        public IMDMeasurementBookmarkEvents_EventProvider(object eventSource) {
+            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(eventSource)), false);
         }
 
         public void Dispose() {

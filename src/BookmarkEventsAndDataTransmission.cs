@@ -120,7 +120,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                             // matching add method, so the other three fields are null and never
                             // match here.
                             if (((tempSinkHelper.m_OnRecordedBookmarkChangedDelegate != null) 
-                                        && (tempSinkHelper.m_OnRecordedBookmarkChangedDelegate.Equals(handler) != false))) {
+                                        && (tempSinkHelper.m_OnRecordedBookmarkChangedDelegate.Equals(handler)))) {
                                 // The loop breaks right after RemoveAt, so the shifted indices are
                                 // never read. The sink leaves the list before Unadvise, keyed by
                                 // the cookie saved when it was advised.
@@ -173,7 +173,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                         do {
                             tempSinkHelper = ((IMDMeasurementBookmarkEvents_SinkHelper)(m_aEventSinkHelpers[nCntr]));
                             if (((tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate != null) 
-                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate.Equals(handler) != false))) {
+                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkChangedDelegate.Equals(handler)))) {
                                 m_aEventSinkHelpers.RemoveAt(nCntr);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                                 if ((nLength > 1)) {
@@ -217,7 +217,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                         do {
                             tempSinkHelper = ((IMDMeasurementBookmarkEvents_SinkHelper)(m_aEventSinkHelpers[nCntr]));
                             if (((tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate != null) 
-                                        && (tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate.Equals(handler) != false))) {
+                                        && (tempSinkHelper.m_OnRecordedBookmarkActivatedDelegate.Equals(handler)))) {
                                 m_aEventSinkHelpers.RemoveAt(nCntr);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                                 if ((nLength > 1)) {
@@ -261,7 +261,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
                         do {
                             tempSinkHelper = ((IMDMeasurementBookmarkEvents_SinkHelper)(m_aEventSinkHelpers[nCntr]));
                             if (((tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate != null) 
-                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate.Equals(handler) != false))) {
+                                        && (tempSinkHelper.m_OnCurrentMeasurementBookmarkActivatedDelegate.Equals(handler)))) {
                                 m_aEventSinkHelpers.RemoveAt(nCntr);
                                 m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
                                 if ((nLength > 1)) {

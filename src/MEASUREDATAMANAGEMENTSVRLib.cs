@@ -127,10 +127,7 @@ namespace torneTec.MEASUREDATAMANAGEMENTSVRLib {
         [DispIdAttribute(15)]
         public virtual extern int SectionOptions { [DispId(15)] [MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(15)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
         
-        /// <summary>
-        /// 0x10 is 16, the same ID the getter uses; the hex and decimal forms must stay equal.
-        /// </summary>
-        [DispIdAttribute(0x10)]
+        [DispIdAttribute(16)]
         public virtual extern int NumberOfSignalsNotLoaded { [DispId(16)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         [DispIdAttribute(17)]
